@@ -1,0 +1,10 @@
+// A stand-in for Unity's UI.
+namespace UnityEngine.UI
+{
+	public class Text : Component
+	{
+		public string text;
+	}
+}
+
+namespace UnityEngine.SceneManagement { }
