@@ -1,0 +1,8 @@
+public static class Lang
+{
+	// English only: its keys are its texts.
+	public static string Get(string key)
+	{
+		return key;
+	}
+}

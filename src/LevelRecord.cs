@@ -1,0 +1,5 @@
+public class LevelRecord
+{
+	public string LevelName = null;
+	public bool Tried = false;
+}
