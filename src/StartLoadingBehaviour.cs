@@ -22,7 +22,7 @@ public class StartLoadingBehaviour : MonoBehaviour
     public void SetProgress(float progress)
     {
         // Progress is rounded to whole digits, so 42.6 shows as "Loading 43%".
-        progressText.text = progressText.text = Lang.Get("Loading |param|%").Replace("|param|", progress.ToString("F0"));
+        progressText.text = Lang.Get("Loading |param|%").Replace("|param|", progress.ToString("F0"));
     }
 
     void OnDisable()
