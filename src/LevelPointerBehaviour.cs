@@ -13,7 +13,7 @@ public class LevelPointerBehaviour : MonoBehaviour
         StartCoroutine(CheckForPointerActivation());
     }
 
-    System.Collections.IEnumerator CheckForPointerActivation()
+    IEnumerator CheckForPointerActivation()
     {
         // Waits until the end of the frame so the button's state is set before it is read.
         yield return new WaitForEndOfFrame();
@@ -54,7 +54,7 @@ public class LevelPointerBehaviour : MonoBehaviour
     /// Polls every 0.1 seconds until the first bonus level is clicked, then hides the pointer;
     /// stops polling if the component is disabled.
     /// </summary>
-    System.Collections.IEnumerator RecheckBonusPointer()
+    IEnumerator RecheckBonusPointer()
     {
         if (!DataManager.FirstBonusLevelClicked)
         {
